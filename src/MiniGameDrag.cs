@@ -1,0 +1,6 @@
+/// <summary>
+/// Makes a part draggable until it sits in its slot, which removes this component again.
+/// </summary>
+public class MiniGameDrag : Drag
+{
+}

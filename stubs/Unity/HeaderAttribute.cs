@@ -1,0 +1,10 @@
+// Stands in for the Unity engine: UnityEngine.HeaderAttribute, an inspector label.
+namespace UnityEngine
+{
+    public class HeaderAttribute : System.Attribute
+    {
+        public HeaderAttribute(string header)
+        {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+// Stands in for the Unity engine: UnityEngine.WaitForSeconds, a coroutine's pause.
+namespace UnityEngine
+{
+    public class WaitForSeconds
+    {
+        internal readonly float seconds;
+
+        public WaitForSeconds(float seconds)
+        {
+            this.seconds = seconds;
+        }
+    }
+}
