@@ -32,6 +32,9 @@ public static class Levels
         {
             Stage<MeltingScrap>("MeltingScrap");
             Buttons(false, "DownButton", "megnetGreen", "UpButton");
+            // The crane waits on the left and its magnet is raised, where moveLeft and moveUp leave them.
+            Make("crane", -4.88f, -0.51f);
+            Make("magnet", 2.241f, 0.768f);
         };
         SceneManager.loaders["3_MeltingScrap2"] = () =>
         {

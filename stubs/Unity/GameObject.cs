@@ -15,7 +15,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool kept;
 
-        public override string name { get; set; }
         public string tag = "Untagged";
         public Transform transform { get; }
         public bool activeSelf { get; private set; } = true;
@@ -74,6 +73,7 @@ namespace UnityEngine
             foreach (RequireComponent need in type.GetCustomAttributes(typeof(RequireComponent), true))
                 if (GetComponent(need.type) == null)
                     AddComponent(need.type);
+            // A script with no constructor without parameters (SlideEffect) is made without one.
             Component c = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes) != null
                 ? (Component)Activator.CreateInstance(type, true)
                 : (Component)RuntimeHelpers.GetUninitializedObject(type);
