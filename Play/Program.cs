@@ -28,7 +28,9 @@ public static class Program
             return;
         if (w[0] == "level" && w.Length == 2)
         {
+            // The level switches at the end of a frame; the next is its first, where it starts.
             Application.LoadLevel(w[1]);
+            SceneManager.RunFrame();
             SceneManager.RunFrame();
         }
         else if (w[0] == "tap" && (w.Length == 3 || w.Length == 4))
