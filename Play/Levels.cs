@@ -61,7 +61,7 @@ public static class Levels
                 Make(outlines[i], i * 2 - 6, 4).AddComponent<BoxCollider2D>().gameObject.AddComponent<MiniGameTriggers>();
                 GameObject part = Make(outlines[i] + " (1)", i * 2 - 6, -4);
                 part.AddComponent<BoxCollider2D>();
-                if (i == 0 || i == 3 || i == 6)
+                if (i == 6)
                     part.AddComponent<MiniGameDrag>();
             }
         };

@@ -10,7 +10,7 @@ public class DragTests
     public void ThePartFollowsTheMouseKeepingTheGrabOffsetAtZZero()
     {
         EngineCollection.Load("9_MiniGame", new StringWriter());
-        GameObject part = GameObject.Find("staring (1)");
+        GameObject part = GameObject.Find("back seats (1)");
         part.transform.position = new Vector3(2, 1, 3);
         string events = "";
         MiniGameDrag drag = part.GetComponent<MiniGameDrag>();
