@@ -18,6 +18,7 @@ public class AssemblingTriggers : MonoBehaviour
 
     private void Start()
     {
+        partCounter = 0;
     }
 
     /// <summary>
@@ -54,7 +55,8 @@ public class AssemblingTriggers : MonoBehaviour
             other.gameObject.transform.DOLocalJump(new Vector3(GameObject.Find("back bonut").transform.localPosition.x, GameObject.Find("back bonut").transform.localPosition.y, 0f), 1f, 1, 1f).OnComplete(delegate
             {
             });
-            // No other code in this class lowers the count, except the reset at 21 in Update.
+            // No other code in this class lowers the count, except the resets in Start and at 21 in
+            // Update.
             partCounter++;
         }
         else if (base.gameObject.transform.tag == "BackLightLeft" && other.gameObject.transform.tag == "BackLightLeft")
@@ -465,8 +467,8 @@ public class AssemblingTriggers : MonoBehaviour
         // 21 means all front parts are placed.
         if (partCounter == 21)
         {
-            // Resetting to 0 matters because the field is static and keeps its value across scene
-            // loads. Without it, a replay would start mid-count.
+            // Resetting to 0 keeps this branch from firing again; Start also resets the static count
+            // when the scene is loaded again.
             partCounter = 0;
             iTween.MoveTo(GameObject.Find("chainFront"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", base.gameObject));
             // The next button is moved in local space, unlike the chains above.

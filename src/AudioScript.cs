@@ -66,8 +66,8 @@ public class AudioScript : MonoBehaviour
 	{
 
 		bgSource = getAudioSource (bgClip, true, true, 1.0f);
-		// The button source loops and plays on awake, like the background.
-		buttonSoundSource = getAudioSource (buttonSoundClip, true, true, 1.0f);
+		// The button source plays once per press, unlike the background.
+		buttonSoundSource = getAudioSource (buttonSoundClip, false, false, 1.0f);
 
 		randomSource1 = getAudioSource (randomSound1, false, false, 2.0f);
 		randomSource2 = getAudioSource (randomSound2, false, false, 2.0f);

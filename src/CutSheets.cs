@@ -173,8 +173,7 @@ public class CutSheets : MonoBehaviour
 			GameObject.Find ("1_1").GetComponent<tk2dButton> ().enabled = true;
 		} else if (indexHolder == 1) {
 			GameObject.Find ("1_1").GetComponent<tk2dButton> ().enabled = false;
-			// Starts at 57, so "nod_ (56)" is never lit by this sequence.
-			for (int i = 57; i <= 67; i++) {
+			for (int i = 56; i <= 67; i++) {
 				GameObject.Find ("nod_ (" + i + ")").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 1);
 				yield return new WaitForSeconds (0.1f);
 			}

@@ -18,12 +18,13 @@ public class EngineRoomTriggers : MonoBehaviour {
 	private static TweenCallback cz;
 	/// <summary>
 	/// Static, so every slot instance in the scene shares one count. Static fields also keep their
-	/// value across scene loads; only the reset at 11 in Update sets it back to 0.
+	/// value across scene loads, so Start sets it back to 0, as does the reset at 11 in Update.
 	/// </summary>
 	static int EnginePartCounter = 0;
 
 	// Use this for initialization
 	void Start () {
+		EnginePartCounter = 0;
 	}
 
 	void OnTriggerEnter2D(Collider2D other)
@@ -337,8 +338,7 @@ public class EngineRoomTriggers : MonoBehaviour {
 		{
 			EnginePartCounter = EnginePartCounter+1;
 			print ("nextStep");
-			// Reset to 0 so a later scene visit starts counting from the beginning, since the
-			// field is static.
+			// Reset to 0 so the count starts again from the beginning, since the field is static.
 			EnginePartCounter = 0;
 			AudioScript.instance.playMusic (200);
 			AudioScript.instance.particle ();

@@ -47,8 +47,8 @@ public class MainMenu : MonoBehaviour {
 	{
 		blue = GameObject.Find("blueBar").transform.localScale.x;
 		print (blue);
-		// Grows about 0.9 per second in 0.05 s steps until the scale passes 1; e.g. from 0.1 it
-		// takes roughly a second.
+		// Grows by 0.9 × frame time per 0.05 s step until the scale passes 1, like the bar of the
+		// selection screen.
 		while (blue <= 1) {
 			blue = blue + (0.9f * Time.deltaTime);
 			iTween.ScaleTo(GameObject.Find("blueBar"),iTween.Hash("x",blue,"y",1f,"time",1f,"easetype",iTween.EaseType.spring,"oncomplete","","oncompleteTarget",gameObject));

@@ -13,6 +13,7 @@ public class MiniGameTriggers : MonoBehaviour
 
 	private void Start()
 	{
+		enginePartCounter = 0;
 	}
 
 	/// <summary>

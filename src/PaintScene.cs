@@ -37,10 +37,12 @@ public class PaintScene : MonoBehaviour
 		if (index == 4) {
 			GameObject.Find ("particleGreen").transform.parent = GameObject.Find ("paintGunGreen").transform;	
 		}
-		// A new PaintDrag and ScaleBtnEffect are added on every pick, so picking the same gun
-		// again stacks further copies on it.
-		gun [index].AddComponent<PaintDrag> ();
-		gun [index].AddComponent<ScaleBtnEffect> ();
+		// PaintDrag and ScaleBtnEffect are added on the gun's first pick only, so picking the same
+		// gun again stacks no further copies on it.
+		if (gun [index].GetComponent<PaintDrag> () == null) {
+			gun [index].AddComponent<PaintDrag> ();
+			gun [index].AddComponent<ScaleBtnEffect> ();
+		}
 		// backCheck selects the stage: 0 back, 1 side, 2 front. The matching colour overlays for
 		// that stage are made fully transparent, so a new pick clears the previous paint on that
 		// face.

@@ -44,8 +44,11 @@ public class AssemblingTests
     [Fact]
     public void TheCountStartsAgainWhenTheLevelIsPlayedAgain()
     {
-        string output = Player.Play(PlayOut().Concat(new[] { "level 6_AssembingScene", "wait 0.1" }).Concat(back.Select(Drag))
+        string[] leftEarly = { "level 6_AssembingScene", "wait 0.1", Drag(back[0]), Drag(back[1]),
+            "level 6_AssembingScene", "wait 0.1", Drag(back[0]), Drag(back[1]), "wait 3.5", "show chainBack" };
+        string output = Player.Play(leftEarly.Concat(PlayOut()).Concat(new[] { "level 6_AssembingScene", "wait 0.1" }).Concat(back.Select(Drag))
             .Concat(new[] { "wait 3.5", "show chainSide" }).ToArray());
+        Assert.DoesNotContain("position (8.77, 2.09, 0)", Player.Shown(output, "chainBack")[0]);
         Assert.Contains("position (3.8, -2.55, 0)", Player.Shown(output, "nextButton")[0]);
         Assert.Contains("position (0.7, 2.11, 0)", Player.Shown(output, "chainSide")[1]);
     }

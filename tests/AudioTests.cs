@@ -25,6 +25,10 @@ public class AudioTests
         Assert.All(effects, clip => Assert.Contains("sound started: " + clip, lines));
         Assert.All(effects, clip => Assert.Contains("sound stopped: " + clip, lines));
         Assert.Single(Enumerable.Range(1, 4), i => GameObject.Find("Hit_0" + i).GetComponent<ParticleSystem>().isPlaying);
+        // The button sound ends with its one-second clip.
+        for (int frame = 0; frame < 60; frame++)
+            SceneManager.RunFrame();
+        Assert.False(AudioScript.instance.gameObject.GetComponents<AudioSource>().Single(s => s.clip.name == "buttonSoundClip").isPlaying);
     }
 
     [Fact]

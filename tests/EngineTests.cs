@@ -31,4 +31,13 @@ public class EngineTests
         Assert.Contains("position (3.8, -2.55, 0)", Player.Shown(output, "nextButton")[1]);
         Assert.Contains("Levels 4", output);
     }
+
+    [Fact]
+    public void TheCountStartsAgainWhenTheRoomIsLeftAndLoadedAgain()
+    {
+        string output = Player.Play("level 7_EngineAssembling", "wait 0.1", "tap \"a_c button\" ACButton", "drag \"a_c (1)\" a_c",
+            "level 7_EngineAssembling", "wait 0.1", "tap \"a_c button\" ACButton", "tap \"battery button\" batteryButton",
+            "tap \"piples button\" pipeButton", "drag \"a_c (1)\" a_c", "drag \"battery (1)\" battery", "wait 0.1", "show \"piples button\"");
+        Assert.Contains("active True", Player.Shown(output, "piples button")[0]);
+    }
 }

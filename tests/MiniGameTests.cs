@@ -27,4 +27,13 @@ public class MiniGameTests
         Assert.Contains("position (3.8, -2.55, 0)", Player.Shown(output, "nextButton")[0]);
         Assert.Contains("level loaded: 10_TyreScene", output);
     }
+
+    [Fact]
+    public void TheCountStartsAgainWhenTheGameIsLeftAndLoadedAgain()
+    {
+        string output = Player.Play("level 9_MiniGame", "drag \"back seats (1)\" \"back seats\"",
+            "drag \"Right side seats (1)\" \"Right side seats\"", "drag \"Left side seats (1)\" \"Left side seats\"",
+            "level 9_MiniGame", "drag \"back seats (1)\" \"back seats\"", "wait 0.1", "drag \"Dash board (1)\" \"Dash board\"");
+        Assert.Contains("Dash board (1) can't be dragged", output);
+    }
 }
