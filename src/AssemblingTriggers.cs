@@ -30,7 +30,7 @@ public class AssemblingTriggers : MonoBehaviour
     {
         // Tag equality on both sides means any part with this tag can fill any slot with the same
         // tag.
-        if (base.gameObject.transform.tag == "backBonet" && other.gameObject.transform.tag == "backBonet")
+        if (gameObject.transform.tag == "backBonet" && other.gameObject.transform.tag == "backBonet")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -59,7 +59,7 @@ public class AssemblingTriggers : MonoBehaviour
             // Update.
             partCounter++;
         }
-        else if (base.gameObject.transform.tag == "BackLightLeft" && other.gameObject.transform.tag == "BackLightLeft")
+        else if (gameObject.transform.tag == "BackLightLeft" && other.gameObject.transform.tag == "BackLightLeft")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -75,7 +75,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.tag == "BackLightRight" && other.gameObject.transform.tag == "BackLightRight")
+        else if (gameObject.transform.tag == "BackLightRight" && other.gameObject.transform.tag == "BackLightRight")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -91,7 +91,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.tag == "BackMirror" && other.gameObject.transform.tag == "BackMirror")
+        else if (gameObject.transform.tag == "BackMirror" && other.gameObject.transform.tag == "BackMirror")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -107,9 +107,9 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "back red light back left side icon" && other.gameObject.transform.name == "back red light back left side icon (1)")
+        else if (gameObject.transform.name == "back red light back left side icon" && other.gameObject.transform.name == "back red light back left side icon (1)")
         {
-            // Here the dragged piece is only a handle. It is hidden at line 91, and the separate
+            // Here the dragged piece is only a handle. It is hidden below, and the separate
             // "(2)1" object is reparented and animated into the slot instead.
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -132,7 +132,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front  Light right side" && other.gameObject.transform.name == "front  Light right side (1)")
+        else if (gameObject.transform.name == "front  Light right side" && other.gameObject.transform.name == "front  Light right side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -150,7 +150,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "mirror right side" && other.gameObject.transform.name == "mirror right side (1)")
+        else if (gameObject.transform.name == "mirror right side" && other.gameObject.transform.name == "mirror right side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -168,7 +168,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "mirror Left side" && other.gameObject.transform.name == "mirror Left side (1)")
+        else if (gameObject.transform.name == "mirror Left side" && other.gameObject.transform.name == "mirror Left side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -184,7 +184,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "Right side door" && other.gameObject.transform.name == "Right side door (1)")
+        else if (gameObject.transform.name == "Right side door" && other.gameObject.transform.name == "Right side door (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -204,7 +204,7 @@ public class AssemblingTriggers : MonoBehaviour
             GameObject.Find("mirror right side (1)").AddComponent<AssemblingDrag>();
             GameObject.Find("mirror right side (1)").AddComponent<ButtonEffect>();
         }
-        else if (base.gameObject.transform.name == "left side door" && other.gameObject.transform.name == "left side door (1)")
+        else if (gameObject.transform.name == "left side door" && other.gameObject.transform.name == "left side door (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -222,7 +222,7 @@ public class AssemblingTriggers : MonoBehaviour
             GameObject.Find("mirror Left side (1)").AddComponent<AssemblingDrag>();
             GameObject.Find("mirror Left side (1)").AddComponent<ButtonEffect>();
         }
-        else if (base.gameObject.transform.name == "front view black layer" && other.gameObject.transform.name == "front view black layer (1)")
+        else if (gameObject.transform.name == "front view black layer" && other.gameObject.transform.name == "front view black layer (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -238,7 +238,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "Layer 1 copy 4" && other.gameObject.transform.name == "Layer 1 copy 4 (1)")
+        else if (gameObject.transform.name == "Layer 1 copy 4" && other.gameObject.transform.name == "Layer 1 copy 4 (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -256,7 +256,7 @@ public class AssemblingTriggers : MonoBehaviour
             GameObject.Find("Layer 1 copy 2 (1)").AddComponent<AssemblingDrag>();
             GameObject.Find("Layer 1 copy 2 (1)").AddComponent<ButtonEffect>();
         }
-        else if (base.gameObject.transform.name == "Layer 1 copy 2" && other.gameObject.transform.name == "Layer 1 copy 2 (1)")
+        else if (gameObject.transform.name == "Layer 1 copy 2" && other.gameObject.transform.name == "Layer 1 copy 2 (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -272,7 +272,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front light right side" && other.gameObject.transform.name == "front light right side (1)")
+        else if (gameObject.transform.name == "front light right side" && other.gameObject.transform.name == "front light right side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -288,7 +288,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front light left side" && other.gameObject.transform.name == "front light left side (1)")
+        else if (gameObject.transform.name == "front light left side" && other.gameObject.transform.name == "front light left side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -304,7 +304,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front view car mirror Right side" && other.gameObject.transform.name == "front view car mirror Right side (1)")
+        else if (gameObject.transform.name == "front view car mirror Right side" && other.gameObject.transform.name == "front view car mirror Right side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -320,7 +320,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front view car mirror left side" && other.gameObject.transform.name == "front view car mirror left side (1)")
+        else if (gameObject.transform.name == "front view car mirror left side" && other.gameObject.transform.name == "front view car mirror left side (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -336,7 +336,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front lights middel black layer" && other.gameObject.transform.name == "front lights middel black layer (1)")
+        else if (gameObject.transform.name == "front lights middel black layer" && other.gameObject.transform.name == "front lights middel black layer (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -352,7 +352,7 @@ public class AssemblingTriggers : MonoBehaviour
             });
             partCounter++;
         }
-        else if (base.gameObject.transform.name == "front mirror" && other.gameObject.transform.name == "front mirror (1)")
+        else if (gameObject.transform.name == "front mirror" && other.gameObject.transform.name == "front mirror (1)")
         {
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
@@ -447,9 +447,9 @@ public class AssemblingTriggers : MonoBehaviour
             // The back chain leaves after a 1.5 s delay, and the side chain arrives 0.5 s later.
             // The side parts appear only when that slide ends, so they cannot be dragged while
             // moving in.
-            iTween.MoveTo(GameObject.Find("chainBack"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", base.gameObject));
+            iTween.MoveTo(GameObject.Find("chainBack"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
             // These coordinates are world positions, because "isLocal" is not set.
-            iTween.MoveTo(GameObject.Find("chainSide"), iTween.Hash("x", 0.7f, "y", 2.11f, "time", 1f, "delay", 2f, "easetype", iTween.EaseType.spring, "oncomplete", "sidePartsVisible", "oncompleteTarget", base.gameObject));
+            iTween.MoveTo(GameObject.Find("chainSide"), iTween.Hash("x", 0.7f, "y", 2.11f, "time", 1f, "delay", 2f, "easetype", iTween.EaseType.spring, "oncomplete", "sidePartsVisible", "oncompleteTarget", gameObject));
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
         }
@@ -459,8 +459,8 @@ public class AssemblingTriggers : MonoBehaviour
             // Moving to 12 sets the base the nine front parts count up from, so 12 plus 9 gives
             // 21.
             partCounter++;
-            iTween.MoveTo(GameObject.Find("chainSide"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", base.gameObject));
-            iTween.MoveTo(GameObject.Find("chainFront"), iTween.Hash("x", 0.56f, "y", 2.11f, "time", 1f, "delay", 2f, "easetype", iTween.EaseType.spring, "oncomplete", "frontPartsVisible", "oncompleteTarget", base.gameObject));
+            iTween.MoveTo(GameObject.Find("chainSide"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
+            iTween.MoveTo(GameObject.Find("chainFront"), iTween.Hash("x", 0.56f, "y", 2.11f, "time", 1f, "delay", 2f, "easetype", iTween.EaseType.spring, "oncomplete", "frontPartsVisible", "oncompleteTarget", gameObject));
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
         }
@@ -470,9 +470,9 @@ public class AssemblingTriggers : MonoBehaviour
             // Resetting to 0 keeps this branch from firing again; Start also resets the static count
             // when the scene is loaded again.
             partCounter = 0;
-            iTween.MoveTo(GameObject.Find("chainFront"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", base.gameObject));
+            iTween.MoveTo(GameObject.Find("chainFront"), iTween.Hash("x", 8.77f, "y", 2.09f, "time", 1f, "delay", 1.5f, "easetype", iTween.EaseType.spring, "oncomplete", string.Empty, "oncompleteTarget", gameObject));
             // The next button is moved in local space, unlike the chains above.
-            iTween.MoveTo(GameObject.Find("nextButton"), iTween.Hash("x", 3.8f, "y", -2.55f, "isLocal", true, "time", 1f, "delay", 2f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompletetarget", base.gameObject));
+            iTween.MoveTo(GameObject.Find("nextButton"), iTween.Hash("x", 3.8f, "y", -2.55f, "isLocal", true, "time", 1f, "delay", 2f, "easetype", iTween.EaseType.linear, "oncomplete", string.Empty, "oncompletetarget", gameObject));
             AudioScript.instance.playMusic(200);
             AudioScript.instance.particle();
         }
