@@ -11,11 +11,6 @@ using UnityEngine.UI;
 /// that Update reads.
 /// </summary>
 public class EngineRoomTriggers : MonoBehaviour {
-	private static TweenCallback cv;
-	private static TweenCallback cw;
-	private static TweenCallback cx;
-	private static TweenCallback cy;
-	private static TweenCallback cz;
 	/// <summary>
 	/// Static, so every slot instance in the scene shares one count. Static fields also keep their
 	/// value across scene loads, so Start sets it back to 0, as does the reset at 11 in Update.
@@ -59,7 +54,7 @@ public class EngineRoomTriggers : MonoBehaviour {
 			AudioScript.instance.particle ();
 		}
 
-			// A contact between "engine" and "engine (1)" also satisfies the branch at 110. Both
+			// A contact between "engine" and "engine (1)" also satisfies the second engine branch below. Both
 			// branches run, so one engine fit raises the counter by 2.
 			if(this.gameObject.transform.name == "engine"  &&(other.gameObject.transform.name == "engine (1)"))
 			{

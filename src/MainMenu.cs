@@ -4,7 +4,7 @@ using System.Collections;
 public class MainMenu : MonoBehaviour {
 
 	/// <summary>
-	/// isOk is never read in the shown code.
+	/// isOk is never read.
 	/// </summary>
 	bool isOk = false;
 

@@ -166,7 +166,7 @@ public class MeltingScrap : MonoBehaviour {
         GameObject.Find("wheel2").GetComponent<Animator>().enabled = false;
         GameObject.Find("wheel1").GetComponent<Animator>().enabled = false;
         // The negative number passed after a movement stops that sound and 200 plays the step cue;
-        // the pairing is a convention of AudioScript, whose code is not shown here.
+        // the pairing is a convention of AudioScript.playMusic.
         AudioScript.instance.playMusic(-13);
         AudioScript.instance.playMusic(200);
         

@@ -97,7 +97,7 @@ public class TyreScene : MonoBehaviour
         }
 
         // turn on the indicator light
-        GameObject.Find("indicator1").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f); ;
+        GameObject.Find("indicator1").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, 1.0f);
 
         // turn on the selected tyre
         if (index == 1) // tyre 1
